@@ -1,0 +1,12 @@
+namespace VALNEVIK.Huxley.UI.API.Base
+{
+/// <summary>
+/// A UI object with an integer Id. IsNew marks objects that have not yet been saved.
+/// </summary>
+public interface IUIEntity : IUIObject, IUIValidatable, IUIPropertyChanged, IUIContextInjector
+{
+    int Id { get; }
+
+    bool IsNew { get; }
+}
+}

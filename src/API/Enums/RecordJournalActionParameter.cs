@@ -1,0 +1,12 @@
+namespace VALNEVIK.Huxley.UI.API.Enums
+{
+    /// <summary>
+    /// Same values as the other action-parameter enums.
+    /// </summary>
+    public enum RecordJournalActionParameter
+    {
+        Unknown = 0,
+        UseRecurring = 1,
+        EditTemplate = 2
+    }
+}
