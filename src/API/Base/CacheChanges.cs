@@ -1,5 +1,4 @@
 using VALNEVIK.Huxley.API.Enums;
-using VALNEVIK.Huxley.Utilities.ExceptionHandling;
 using VALNEVIK.Huxley.Utilities.General;
 
 using System.Collections.Generic;

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using VALNEVIK.Huxley.API.Configuration;
-using VALNEVIK.Huxley.Utilities.Light;
 
 namespace VALNEVIK.Huxley.UI.API.Base
 {

@@ -42,4 +42,9 @@ namespace VALNEVIK.Huxley.UI.API.Base
         /// </summary>
         event ProcessContainerSuccessDelegate ProcessContainerSuccess;
     }
+
+    public interface IUIContainerProcessContext<out TContainerType> : IUIContainerProcessContext, IUIContainerContext<TContainerType>
+        where TContainerType : class, IObjectContainer
+    {
+    }
 }

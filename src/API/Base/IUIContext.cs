@@ -9,7 +9,6 @@ using VALNEVIK.Huxley.API.Entities.MerchantConfig;
 using VALNEVIK.Huxley.API.Enums;
 using VALNEVIK.Huxley.API.Enums.OnlinePayments;
 using VALNEVIK.Huxley.API.Security.Licensing;
-using VALNEVIK.Huxley.API.Services.CompanyFile.ImportExport;
 using VALNEVIK.Huxley.UI.API.Enums;
 using VALNEVIK.Huxley.Utilities;
 using VALNEVIK.Huxley.Utilities.ServiceContext;

@@ -9,4 +9,11 @@ public interface IUIEntity : IUIObject, IUIValidatable, IUIPropertyChanged, IUIC
 
     bool IsNew { get; }
 }
+
+/// <summary>
+/// A UI entity wrapping a business object of type IBusObj.
+/// </summary>
+public interface IUIEntity<IBusObj> : IUIEntity, IUIObject<IBusObj> where IBusObj : class
+{
+}
 }

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using VALNEVIK.Huxley.API.Component;
 using VALNEVIK.Huxley.API.Enums;
 
 namespace VALNEVIK.Huxley.UI.API.Base

@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using VALNEVIK.Huxley.API.Component;
 
 namespace VALNEVIK.Huxley.UI.API.Base
 {

@@ -322,7 +322,7 @@ namespace VALNEVIK.Huxley.UI.API.Shared
 
                 // NeedToQuery fires even while notifications are suppressed, for example during
                 // Merge.
-                if (CurrentSearchType == SearchTypes.Account)
+                if (CurrentSearchType == FindTransactionsType.Account)
                 {
                     if (NeedToQuery != null) NeedToQuery(this, EventArgs.Empty);
                 }
@@ -340,7 +340,7 @@ namespace VALNEVIK.Huxley.UI.API.Shared
 
                 _cardSearchType = value;
 
-                if (CurrentSearchType == SearchTypes.Account)
+                if (CurrentSearchType == FindTransactionsType.Account)
                 {
                     if (NeedToQuery != null) NeedToQuery(this, EventArgs.Empty);
                 }
@@ -357,7 +357,7 @@ namespace VALNEVIK.Huxley.UI.API.Shared
                 if (_itemSearchType == value) return;
 
                 _itemSearchType = value;
-                if (CurrentSearchType == SearchTypes.Account)
+                if (CurrentSearchType == FindTransactionsType.Account)
                 {
                     if (NeedToQuery != null) NeedToQuery(this, EventArgs.Empty);
                 }
@@ -374,7 +374,7 @@ namespace VALNEVIK.Huxley.UI.API.Shared
                 if (_categorySearchType == value) return;
 
                 _categorySearchType = value;
-                if (CurrentSearchType == SearchTypes.Account)
+                if (CurrentSearchType == FindTransactionsType.Account)
                 {
                     if (NeedToQuery != null) NeedToQuery(this, EventArgs.Empty);
                 }
@@ -391,7 +391,7 @@ namespace VALNEVIK.Huxley.UI.API.Shared
                 if (_jobSearchType == value) return;
 
                 _jobSearchType = value;
-                if (CurrentSearchType == SearchTypes.Account)
+                if (CurrentSearchType == FindTransactionsType.Account)
                 {
                     if (NeedToQuery != null) NeedToQuery(this, EventArgs.Empty);
                 }
@@ -408,7 +408,7 @@ namespace VALNEVIK.Huxley.UI.API.Shared
                 if (_invoiceSearchType == value) return;
 
                 _invoiceSearchType = value;
-                if (CurrentSearchType == SearchTypes.Account)
+                if (CurrentSearchType == FindTransactionsType.Account)
                 {
                     if (NeedToQuery != null) NeedToQuery(this, EventArgs.Empty);
                 }
@@ -425,7 +425,7 @@ namespace VALNEVIK.Huxley.UI.API.Shared
                 if (_billSearchType == value) return;
 
                 _billSearchType = value;
-                if (CurrentSearchType == SearchTypes.Account)
+                if (CurrentSearchType == FindTransactionsType.Account)
                 {
                     if (NeedToQuery != null) NeedToQuery(this, EventArgs.Empty);
                 }
@@ -442,7 +442,7 @@ namespace VALNEVIK.Huxley.UI.API.Shared
                 if (_payrollCategorySearchType == value) return;
 
                 _payrollCategorySearchType = value;
-                if (CurrentSearchType == SearchTypes.Account)
+                if (CurrentSearchType == FindTransactionsType.Account)
                 {
                     if (NeedToQuery != null) NeedToQuery(this, EventArgs.Empty);
                 }
@@ -468,7 +468,7 @@ namespace VALNEVIK.Huxley.UI.API.Shared
                 if (_accountID.GetValueOrDefault() != value.GetValueOrDefault() || _accountID.HasValue != value.HasValue)
                 {
                     _accountID = value;
-                    if (CurrentSearchType == SearchTypes.Account)
+                    if (CurrentSearchType == FindTransactionsType.Account)
                     {
                         if (NeedToQuery != null) NeedToQuery(this, EventArgs.Empty);
                     }
@@ -484,7 +484,7 @@ namespace VALNEVIK.Huxley.UI.API.Shared
                 if (_cardID.GetValueOrDefault() != value.GetValueOrDefault() || _cardID.HasValue != value.HasValue)
                 {
                     _cardID = value;
-                    if (CurrentSearchType == SearchTypes.Account)
+                    if (CurrentSearchType == FindTransactionsType.Account)
                     {
                         if (NeedToQuery != null) NeedToQuery(this, EventArgs.Empty);
                     }
@@ -500,7 +500,7 @@ namespace VALNEVIK.Huxley.UI.API.Shared
                 if (_itemID.GetValueOrDefault() != value.GetValueOrDefault() || _itemID.HasValue != value.HasValue)
                 {
                     _itemID = value;
-                    if (CurrentSearchType == SearchTypes.Account)
+                    if (CurrentSearchType == FindTransactionsType.Account)
                     {
                         if (NeedToQuery != null) NeedToQuery(this, EventArgs.Empty);
                     }
@@ -516,7 +516,7 @@ namespace VALNEVIK.Huxley.UI.API.Shared
                 if (_jobID.GetValueOrDefault() != value.GetValueOrDefault() || _jobID.HasValue != value.HasValue)
                 {
                     _jobID = value;
-                    if (CurrentSearchType == SearchTypes.Account)
+                    if (CurrentSearchType == FindTransactionsType.Account)
                     {
                         if (NeedToQuery != null) NeedToQuery(this, EventArgs.Empty);
                     }
@@ -526,13 +526,13 @@ namespace VALNEVIK.Huxley.UI.API.Shared
 
         public int? CategoryID
         {
-            get { return CategorySearchType == CategorySearchTypes.AllCategories ? null : _categoryID; }
+            get { return CategorySearchType == CategorySearchTypes.AllCategorys ? null : _categoryID; }
             set
             {
                 if (_categoryID.GetValueOrDefault() != value.GetValueOrDefault() || _categoryID.HasValue != value.HasValue)
                 {
                     _categoryID = value;
-                    if (CurrentSearchType == SearchTypes.Account)
+                    if (CurrentSearchType == FindTransactionsType.Account)
                     {
                         if (NeedToQuery != null) NeedToQuery(this, EventArgs.Empty);
                     }
@@ -548,7 +548,7 @@ namespace VALNEVIK.Huxley.UI.API.Shared
                 if (_invoiceID.GetValueOrDefault() != value.GetValueOrDefault() || _invoiceID.HasValue != value.HasValue)
                 {
                     _invoiceID = value;
-                    if (CurrentSearchType == SearchTypes.Account)
+                    if (CurrentSearchType == FindTransactionsType.Account)
                     {
                         if (NeedToQuery != null) NeedToQuery(this, EventArgs.Empty);
                     }
@@ -564,7 +564,7 @@ namespace VALNEVIK.Huxley.UI.API.Shared
                 if (_saleOrderID.GetValueOrDefault() != value.GetValueOrDefault() || _saleOrderID.HasValue != value.HasValue)
                 {
                     _saleOrderID = value;
-                    if (CurrentSearchType == SearchTypes.Account)
+                    if (CurrentSearchType == FindTransactionsType.Account)
                     {
                         if (NeedToQuery != null) NeedToQuery(this, EventArgs.Empty);
                     }
@@ -580,7 +580,7 @@ namespace VALNEVIK.Huxley.UI.API.Shared
                 if (_purchaseOrderID.GetValueOrDefault() != value.GetValueOrDefault() || _purchaseOrderID.HasValue != value.HasValue)
                 {
                     _purchaseOrderID = value;
-                    if (CurrentSearchType == SearchTypes.Account)
+                    if (CurrentSearchType == FindTransactionsType.Account)
                     {
                         if (NeedToQuery != null) NeedToQuery(this, EventArgs.Empty);
                     }
@@ -596,7 +596,7 @@ namespace VALNEVIK.Huxley.UI.API.Shared
                 // Unlike the other IDs there is no equality check, and NeedToQuery is also held
                 // back while _raiseNotifications is false.
                 _billID = value;
-                if (CurrentSearchType == SearchTypes.Account)
+                if (CurrentSearchType == FindTransactionsType.Account)
                 {
                     if (NeedToQuery != null && _raiseNotifications) NeedToQuery(this, EventArgs.Empty);
                 }
@@ -605,13 +605,13 @@ namespace VALNEVIK.Huxley.UI.API.Shared
 
         public int? PayrollCategoryID
         {
-            get { return PayrollCategorySearchType == PayrollCategorySearchTypes.AllPayrollCategories ? null : _payrollCategoryID; }
+            get { return PayrollCategorySearchType == PayrollCategorySearchTypes.AllPayrollCategorys ? null : _payrollCategoryID; }
             set
             {
                 if (_payrollCategoryID.GetValueOrDefault() != value.GetValueOrDefault() || _payrollCategoryID.HasValue != value.HasValue)
                 {
                     _payrollCategoryID = value;
-                    if (CurrentSearchType == SearchTypes.Account)
+                    if (CurrentSearchType == FindTransactionsType.Account)
                     {
                         if (NeedToQuery != null) NeedToQuery(this, EventArgs.Empty);
                     }
@@ -630,7 +630,7 @@ namespace VALNEVIK.Huxley.UI.API.Shared
                 if (_employeeID.GetValueOrDefault() != value.GetValueOrDefault() || _employeeID.HasValue != value.HasValue)
                 {
                     _employeeID = value;
-                    if (CurrentSearchType == SearchTypes.Account)
+                    if (CurrentSearchType == FindTransactionsType.Account)
                     {
                         if (NeedToQuery != null) NeedToQuery(this, EventArgs.Empty);
                     }
@@ -680,7 +680,7 @@ namespace VALNEVIK.Huxley.UI.API.Shared
                     // Remembers the value as given, before clamping, for the next filter created.
                     LastUpdatedFromDate = value;
 
-                    if (CurrentSearchType == SearchTypes.Account)
+                    if (CurrentSearchType == FindTransactionsType.Account)
                     {
                         if (NeedToQuery != null) NeedToQuery(this, EventArgs.Empty);
                     }
@@ -724,7 +724,7 @@ namespace VALNEVIK.Huxley.UI.API.Shared
                     }
 
                     LastUpdatedToDate = value;
-                    if (CurrentSearchType == SearchTypes.Account)
+                    if (CurrentSearchType == FindTransactionsType.Account)
                     {
                         if (NeedToQuery != null) NeedToQuery(this, EventArgs.Empty);
                     }
@@ -936,10 +936,10 @@ namespace VALNEVIK.Huxley.UI.API.Shared
         }
 
         /// <summary>
-        /// Only SearchTypes.Account makes criteria setters raise NeedToQuery. Left unset, it holds
+        /// Only FindTransactionsType.Account makes criteria setters raise NeedToQuery. Left unset, it holds
         /// the enum's default value.
         /// </summary>
-        public SearchTypes CurrentSearchType { get; set; }
+        public FindTransactionsType CurrentSearchType { get; set; }
 
         /// <summary>
         /// Raises NeedToQuery regardless of CurrentSearchType or _raiseNotifications.

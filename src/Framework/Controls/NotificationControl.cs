@@ -6,7 +6,6 @@ using System.Windows.Forms;
 
 using VALNEVIK.Huxley.UI.API.Properties;
 
-using VALNEVIK.Huxley.Utilities.StringUtilities;
 
 namespace VALNEVIK.Huxley.UI.Framework.Controls
 {

@@ -92,7 +92,7 @@ namespace VALNEVIK.Huxley.UI.Framework.Utilities
 
         private bool IsCommandCentreVisible(WindowID winId, int context)
         {
-            return winId == WindowID.CommandCentre && (context == (int) ControllerContext.Employee ||
+            return winId == WindowID.CommandCenter && (context == (int) ControllerContext.Employee ||
                                                     context == (int) ControllerContext.Payroll);
         }
 

@@ -1,8 +1,8 @@
 using VALNEVIK.Huxley.UI.Framework.Utilities.Telemetry;
 using VALNEVIK.Huxley.UI.Framework.Utilities.Telemetry.TrackableMetrics;
-using Hubble = VALNEVIK.Hubble.SDK.Models;
 
 namespace VALNEVIK.Huxley.UI.API.Framework.Utilities.Telemetry.Extensions;
+using Hubble = VALNEVIK.Hubble.SDK.Models;
 
 /// <summary>
 /// Extension methods over the telemetry tracker.

@@ -1,7 +1,7 @@
 using VALNEVIK.Huxley.UI.Framework.Utilities.Telemetry.TrackableMetrics;
-using Hubble = VALNEVIK.Hubble.SDK.Models;
 
 namespace VALNEVIK.Huxley.UI.API.Framework.Utilities.Telemetry.Extensions;
+using Hubble = VALNEVIK.Hubble.SDK.Models;
 
 public static class TrackableMetricsCollectionExtensions
 {

@@ -1,0 +1,6 @@
+namespace VALNEVIK.Huxley.UI.API.Base
+{
+    public interface IControllerRootEntity
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using System;
+
+namespace VALNEVIK.Huxley.UI.API.Base
+{
+    public interface IWaitAnimation : IDisposable
+    {
+    }
+}

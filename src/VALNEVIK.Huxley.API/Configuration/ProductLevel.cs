@@ -1,0 +1,6 @@
+namespace VALNEVIK.Huxley.API.Configuration
+{
+    public enum ProductLevel
+    {
+    }
+}

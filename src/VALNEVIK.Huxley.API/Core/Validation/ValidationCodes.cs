@@ -1,0 +1,6 @@
+namespace VALNEVIK.Huxley.API.Core.Validation
+{
+    public enum ValidationCodes
+    {
+    }
+}

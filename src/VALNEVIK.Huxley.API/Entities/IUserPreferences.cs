@@ -1,0 +1,7 @@
+namespace VALNEVIK.Huxley.API.Entities
+{
+    public interface IUserPreferences
+    {
+        bool UseInternetHelp { get; set; }
+    }
+}

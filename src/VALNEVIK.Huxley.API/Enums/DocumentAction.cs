@@ -1,0 +1,10 @@
+namespace VALNEVIK.Huxley.API.Enums
+{
+    public enum DocumentAction
+    {
+        ToBePrinted,
+        ToBeEmailed,
+        ToBePrintedAndEmailed,
+        AlreadyPrintedOrEmailed
+    }
+}

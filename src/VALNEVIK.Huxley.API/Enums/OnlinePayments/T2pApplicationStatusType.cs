@@ -1,0 +1,6 @@
+namespace VALNEVIK.Huxley.API.Enums.OnlinePayments
+{
+    public enum T2pApplicationStatusType
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace VALNEVIK.Huxley.API.Enums
+{
+    public enum PreferencesWarnForDuplicateOnPurchasesAction
+    {
+    }
+}

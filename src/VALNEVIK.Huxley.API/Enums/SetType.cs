@@ -1,0 +1,7 @@
+namespace VALNEVIK.Huxley.API.Enums
+{
+    public enum SetType
+    {
+        UserPreference
+    }
+}

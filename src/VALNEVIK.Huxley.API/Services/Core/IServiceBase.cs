@@ -1,0 +1,6 @@
+namespace VALNEVIK.Huxley.API.Services.Core
+{
+    public interface IServiceBase
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace VALNEVIK.Huxley.Library.API
+{
+    public interface ILibraryService
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace VALNEVIK.Huxley.Presentation.API.PresentationEntities
+{
+    public interface ILookupKey
+    {
+    }
+}

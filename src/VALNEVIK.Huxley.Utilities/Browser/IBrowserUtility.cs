@@ -1,0 +1,7 @@
+namespace VALNEVIK.Huxley.Utilities.Browser
+{
+    public interface IBrowserUtility
+    {
+        WebBrowserInfo GetDefaultWebBrowser();
+    }
+}

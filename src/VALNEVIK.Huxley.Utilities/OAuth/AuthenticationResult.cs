@@ -1,0 +1,6 @@
+namespace VALNEVIK.Huxley.Utilities.OAuth
+{
+    public class AuthenticationResult
+    {
+    }
+}
