@@ -8,8 +8,9 @@ namespace VALNEVIK.Huxley.UI.Framework.Utilities.Telemetry
     {
         public List<System.Security.Claims.Claim> GetClaims(WindowsIdentity identity)
         {
-            // Copies the claims into a list so callers get a materialised collection.
-            return new WindowsPrincipal(identity).UserClaims.ToList();
+            // Copies the claims into a list so callers get a materialised collection. Claims, not
+            // UserClaims, which Mono lacks; it holds the user claims and the group SIDs.
+            return new WindowsPrincipal(identity).Claims.ToList();
         }
     }
 }
