@@ -833,9 +833,11 @@ namespace VALNEVIK.Huxley.UI.Utilities
         private void MessageBoxAlert_FormClosing(object sender, FormClosingEventArgs e)
         {
             // A title bar X or Alt+F4 close reports the cancel button's result instead of the
-            // form's default. This is skipped when the caller asked for default cancel behaviour.
+            // form's default Cancel. This is skipped when the caller asked for default cancel
+            // behaviour. Mono reports a button's close as UserClosing too, with its own result.
             if ((this.CancelButton != null)
                 && (e.CloseReason == CloseReason.UserClosing)
+                && (this.DialogResult == DialogResult.Cancel)
                 && !this._usingDefaultCancelBehavior)
             {
                 this.DialogResult = this.CancelButton.DialogResult;
@@ -852,17 +854,17 @@ namespace VALNEVIK.Huxley.UI.Utilities
         /// </summary>
         private void btnLeft_Click(object sender, EventArgs e)
         {
-            if (string.IsNullOrWhiteSpace(_logPath))
+            if (string.IsNullOrWhiteSpace(_shownLogPath))
             {
                 return;
             }
 
-            if (System.IO.File.Exists(_logPath) == false)
+            if (System.IO.File.Exists(_shownLogPath) == false)
             {
                 return;
             }
 
-            Win32Wrapper.LaunchTextFile(_logPath);
+            Win32Wrapper.LaunchTextFile(_shownLogPath);
         }
 
         /// <summary>
@@ -1142,6 +1144,12 @@ namespace VALNEVIK.Huxley.UI.Utilities
         /// Static state shared across all dialogs; ShowLog sets it and FormClosing clears it.
         /// </summary>
         private static string _logPath = string.Empty;
+
+        /// <summary>
+        /// The log path of the ShowLog call that made this dialog. Mono closes the dialog, and so
+        /// clears the static path, before the clicked button's handler runs.
+        /// </summary>
+        private readonly string _shownLogPath = _logPath;
 
         private IContainer components;
         private Label lblTitleCaption;

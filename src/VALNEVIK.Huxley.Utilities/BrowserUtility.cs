@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.IO;
 using Microsoft.Win32;
 using VALNEVIK.Huxley.Utilities.Browser;
+using VALNEVIK.Huxley.Utilities.Win32;
 
 namespace VALNEVIK.Huxley.Utilities
 {
@@ -32,7 +33,7 @@ namespace VALNEVIK.Huxley.Utilities
 
         public void LaunchWebBrowser(string url)
         {
-            Process.Start(new ProcessStartInfo(url) { UseShellExecute = true });
+            Win32Wrapper.Open(url);
         }
 
         private static BrowserApplication GetBrowserApplication(string progId)

@@ -5,6 +5,7 @@ using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 
 using VALNEVIK.Huxley.UI.API.Properties;
+using VALNEVIK.Huxley.Utilities;
 
 
 namespace VALNEVIK.Huxley.UI.Framework.Controls
@@ -162,11 +163,11 @@ namespace VALNEVIK.Huxley.UI.Framework.Controls
         {
             if (e.Button == MouseButtons.Left)
             {
-                // Only links whose data is a string are opened, and they are handed to the shell
-                // as they stand.
+                // Only links whose data is a string are opened, and they are handed to the
+                // desktop's browser as they stand.
                 if (e.Link.LinkData is string target)
                 {
-                    System.Diagnostics.Process.Start(target);
+                    new BrowserUtility().LaunchWebBrowser(target);
                 }
             }
         }

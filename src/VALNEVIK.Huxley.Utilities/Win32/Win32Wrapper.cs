@@ -1,3 +1,4 @@
+using System;
 using System.Diagnostics;
 
 namespace VALNEVIK.Huxley.Utilities.Win32
@@ -10,17 +11,24 @@ namespace VALNEVIK.Huxley.Utilities.Win32
         /// </summary>
         public static Process LaunchPdf(string path)
         {
-            return OpenWithAssociatedProgram(path);
+            return Open(path);
         }
 
         public static Process LaunchTextFile(string path)
         {
-            return OpenWithAssociatedProgram(path);
+            return Open(path);
         }
 
-        private static Process OpenWithAssociatedProgram(string path)
+        /// <summary>
+        /// Opens a file or an address in the program the desktop associates with it. Mono's shell
+        /// execute does not reach the desktop's associations, so there xdg-open does it.
+        /// </summary>
+        internal static Process Open(string target)
         {
-            return Process.Start(new ProcessStartInfo(path) { UseShellExecute = true });
+            var startInfo = Environment.OSVersion.Platform == PlatformID.Unix
+                ? new ProcessStartInfo("xdg-open", "\"" + target + "\"") { UseShellExecute = false }
+                : new ProcessStartInfo(target) { UseShellExecute = true };
+            return Process.Start(startInfo);
         }
     }
 }
