@@ -48,10 +48,16 @@ namespace Tests
 
         private static string[] Take(string log)
         {
-            // The viewer runs in its own process; give it a moment to write.
-            for (var i = 0; i < 20 && !File.Exists(log); i++) System.Threading.Thread.Sleep(50);
-            if (!File.Exists(log)) return new string[0];
-            var lines = File.ReadAllLines(log);
+            // The viewers run in processes of their own: wait until they have stopped writing.
+            string[] lines = new string[0], before;
+            var i = 0;
+            do
+            {
+                before = lines;
+                System.Threading.Thread.Sleep(150);
+                lines = File.Exists(log) ? File.ReadAllLines(log) : new string[0];
+            }
+            while ((lines.Length == 0 && ++i < 10) || lines.Length != before.Length);
             File.Delete(log);
             return lines;
         }
