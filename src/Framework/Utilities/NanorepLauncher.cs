@@ -54,8 +54,9 @@ namespace VALNEVIK.Huxley.UI.Framework.Utilities
                 permissions.AddPermission(new SecurityPermission(SecurityPermissionFlag.Execution));
 
                 var evidence = new Evidence();
-                // Internet zone evidence is attached to the new domain.
-                evidence.AddHostEvidence(new Zone(SecurityZone.Internet));
+                // Internet zone evidence is attached to the new domain; AddHost, as Mono lacks
+                // AddHostEvidence.
+                evidence.AddHost(new Zone(SecurityZone.Internet));
 
                 // Creating the domain runs the initializer, so this call starts the help window.
                 AppDomain.CreateDomain(Guid.NewGuid().ToString(), evidence, setup, permissions);
