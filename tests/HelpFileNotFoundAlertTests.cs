@@ -76,7 +76,7 @@ namespace Tests
             UI.Opened();
 
             ClickUserGuide(new Alert(_context.Object, messages.Object, Win32Wrapper.LaunchPdf, files.Object));
-            Assert.EndsWith(@"\Help\AccountRight_UserGuide_NewZealand.pdf", Assert.Single(UI.Opened()));
+            Assert.EndsWith("/Help/AccountRight_UserGuide_NewZealand.pdf", Assert.Single(UI.Opened()));
 
             ClickUserGuide(new Alert(_context.Object, messages.Object, path => throw new Win32Exception(2), files.Object));
             messages.Verify(m => m.ShowErrorMessage(Resources.HelpUserGuide_PDFViewerNotInstalled));

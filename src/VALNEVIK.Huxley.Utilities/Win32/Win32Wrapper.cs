@@ -21,12 +21,13 @@ namespace VALNEVIK.Huxley.Utilities.Win32
 
         /// <summary>
         /// Opens a file or an address in the program the desktop associates with it. Mono's shell
-        /// execute does not reach the desktop's associations, so there xdg-open does it.
+        /// execute does not reach the desktop's associations, so there xdg-open does it, given the
+        /// path with the separators Unix knows.
         /// </summary>
         internal static Process Open(string target)
         {
             var startInfo = Environment.OSVersion.Platform == PlatformID.Unix
-                ? new ProcessStartInfo("xdg-open", "\"" + target + "\"") { UseShellExecute = false }
+                ? new ProcessStartInfo("xdg-open", "\"" + target.Replace('\\', '/') + "\"") { UseShellExecute = false }
                 : new ProcessStartInfo(target) { UseShellExecute = true };
             return Process.Start(startInfo);
         }
