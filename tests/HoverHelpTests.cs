@@ -20,6 +20,7 @@ namespace Tests
             Assert.Equal("Notes", HoverHelpManager.GetHoverHelp("CardInformation", "Memo", Country, Edition).HelpTitle);
             Assert.Equal("Date", HoverHelpManager.GetHoverHelp("CardInformation", "Date", Country, Edition).HelpTitle);
             Assert.Equal("The GST code that applies to this line.", HoverHelpManager.GetHoverHelp("NoSuchForm", "TaxCode", Country, Edition).HelpText.Single());
+            Assert.Equal("The New Zealand GST code that applies to this line.", HoverHelpManager.GetHoverHelp("NoSuchForm", "TaxCode", "NewZealand", Edition).HelpText.Single());
             Assert.Null(HoverHelpManager.GetHoverHelp("CardInformation", "NoSuchField", Country, Edition));
         }
 
@@ -39,6 +40,9 @@ namespace Tests
             Assert.Equal("An identifier of your own for this card.", entry.HelpText.Single());
 
             HoverHelpManager.SetAlternateHoverHelp("CardInformation", "NoSuchField", Country, Edition, true);
+
+            HoverHelpManager.SetAlternateHoverHelp("CardInformation", "Date", Country, Edition, false);
+            Assert.Equal("Date", HoverHelpManager.GetHoverHelp("CardInformation", "Date", Country, Edition).HelpTitle);
         }
 
         [Fact]

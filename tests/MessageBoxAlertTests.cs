@@ -16,6 +16,8 @@ namespace Tests
         [InlineData(MessageBoxAlertButtons.RetryCancel, "btnLeft", DialogResult.Retry)]
         [InlineData(MessageBoxAlertButtons.YesNoCancel, "btnCentre", DialogResult.No)]
         [InlineData(MessageBoxAlertButtons.YesNoCancel, "btnRight", DialogResult.Cancel)]
+        [InlineData(MessageBoxAlertButtons.CancelTellMeMore, "btnCentre", DialogResult.Yes)]
+        [InlineData(MessageBoxAlertButtons.CancelTellMeMoreContinue, "btnLeft", DialogResult.Yes)]
         public void AlertReturnsTheResultOfTheClickedButton(MessageBoxAlertButtons buttons, string button, DialogResult expected)
         {
             var result = UI.ClickWhenShown<MessageBoxAlert>(button, () => MessageBoxAlert.Show(MessageBoxAlertType.Question, "Save the changes?", "Sales", buttons),
@@ -23,6 +25,23 @@ namespace Tests
                 {
                     Assert.Equal("Sales", UI.Find<Label>(form, "lblTitleCaption").Text);
                     Assert.Equal("Save the changes?", UI.Find<Label>(form, "lblMessage").Text);
+                    Assert.NotEqual("", UI.Find<Button>(form, button).Text);
+                });
+
+            Assert.Equal(expected, result);
+        }
+
+        [Theory]
+        [InlineData(MessageBoxAlertButtons.RetryCancel, DialogResult.Retry)]
+        [InlineData(MessageBoxAlertButtons.ContinueCancel, DialogResult.OK)]
+        public void LinkLabelAlertsAcceptTheLeftButtonAndCancelWithTheRight(MessageBoxAlertButtons buttons, DialogResult expected)
+        {
+            var result = UI.ClickWhenShown<MessageBoxAlert>("btnLeft",
+                () => MessageBoxAlert.Show(MessageBoxAlertType.Question, "Sync failed", "Sync", buttons, "&Go", null, "&Cancel", "Why?", 10, 10, "sync"),
+                form =>
+                {
+                    Assert.False(UI.Find<Button>(form, "btnCentre").Visible);
+                    Assert.Equal(DialogResult.Cancel, ((Button)form.CancelButton).DialogResult);
                 });
 
             Assert.Equal(expected, result);

@@ -61,15 +61,17 @@ namespace Tests
         }
 
         [Fact]
-        public void MappingSummariesMatchOnNameKeyAndAssignableType()
+        public void MappingSummariesMatchOnNameKeyAndType()
         {
             var general = new UIPropertyMappingSummary("Amount", typeof(object), 1, false);
             var specific = new UIPropertyMappingSummary("Amount", typeof(string), 1, true);
 
             Assert.True(new UIPropertyMappingSummary("Amount", typeof(object), 1, true) == general);
             Assert.Equal(general.GetHashCode(), new UIPropertyMappingSummary("Amount", typeof(object), 1, true).GetHashCode());
-            Assert.True(general.Equals(specific));
+            Assert.False(general.Equals(specific));
             Assert.False(specific.Equals(general));
+            Assert.False(new UIPropertyMappingSummary("Amount", null, 1, false).Equals(general));
+            Assert.False(general.Equals(new UIPropertyMappingSummary("Amount", null, 1, false)));
             Assert.True(general != new UIPropertyMappingSummary("Amount", typeof(object), 2, false));
             Assert.False(general == null);
             Assert.True((UIPropertyMappingSummary)null == null);

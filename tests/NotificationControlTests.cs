@@ -22,6 +22,11 @@ namespace Tests
 
                 UI.ClickLink(text);
                 Assert.Equal(new[] { "https://example.test/go" }, UI.Opened());
+
+                control.ContentWithHyperLink("Or <LINK>there</LINK>", "https://example.test/there");
+                Assert.Equal("https://example.test/there", ((LinkLabel.Link)Assert.Single(text.Links)).LinkData);
+                control.ContentWithHyperLink("No link now", "https://example.test/go");
+                Assert.Empty(text.Links);
             }
         }
 

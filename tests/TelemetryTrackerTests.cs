@@ -80,6 +80,9 @@ namespace Tests
             Assert.Empty(_service.AttributesSet);
 
             disabled.ResetCompanyFileAttributes();
+            Assert.Empty(_service.AttributesSet);
+
+            Tracker().ResetCompanyFileAttributes();
             Assert.Empty(Assert.Single(_service.AttributesSet).Metrics);
         }
 

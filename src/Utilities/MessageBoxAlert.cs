@@ -44,6 +44,8 @@ namespace VALNEVIK.Huxley.UI.Utilities
             // Designer layout and resources are applied here; everything the Show overloads set
             // afterwards overrides them.
             this.InitializeComponent();
+            // This dialog has taken the log path into _shownLogPath; no later box may open it.
+            _logPath = string.Empty;
         }
                
         /// <summary>
@@ -72,7 +74,7 @@ namespace VALNEVIK.Huxley.UI.Utilities
         public static DialogResult ShowLog(MessageBoxAlertType alertType, string message, string logPath)
         {
             // The log path is static and shared by all instances, so it must be set before the
-            // dialog opens. FormClosing clears it again so a later box cannot open this log.
+            // dialog is made. The dialog clears it again so a later box cannot open this log.
             _logPath = logPath;
             return Show(alertType, message, string.Empty, MessageBoxAlertButtons.LogOK, (Action)null);
         }
@@ -89,7 +91,7 @@ namespace VALNEVIK.Huxley.UI.Utilities
         public static DialogResult ShowLog(MessageBoxAlertType alertType, string message, string titleCaption, string logPath, IEnumerable<Action> linkActionList = null)
         {
             // Same static hand-off as the shorter overload; the path stays set only until this
-            // dialog closes.
+            // dialog is made.
             _logPath = logPath;
             return Show(alertType, message, titleCaption, MessageBoxAlertButtons.LogOK, null, linkActionList);
         }
@@ -200,7 +202,6 @@ namespace VALNEVIK.Huxley.UI.Utilities
             string buttonCenterText = null;
             string buttonLeftText = null;
 
-            // Values with no case here, such as CancelTellMeMore, leave all three texts null.
             switch (alertButtons)
             {
                 case MessageBoxAlertButtons.OK:
@@ -242,6 +243,17 @@ namespace VALNEVIK.Huxley.UI.Utilities
 
                 case MessageBoxAlertButtons.ContinueCancel:
                     buttonRightText = @"&Continue";
+                    buttonLeftText = @"&Cancel";
+                    break;
+
+                case MessageBoxAlertButtons.CancelTellMeMore:
+                    buttonRightText = @"&Cancel";
+                    buttonCenterText = @"&Tell me more";
+                    break;
+
+                case MessageBoxAlertButtons.CancelTellMeMoreContinue:
+                    buttonRightText = @"&Continue";
+                    buttonCenterText = @"&Tell me more";
                     buttonLeftText = @"&Cancel";
                     break;
             }
@@ -658,9 +670,7 @@ namespace VALNEVIK.Huxley.UI.Utilities
         }
 
         /// <summary>
-        /// The button mapping mirrors the main Show overload with differences: EraseCancel and
-        /// RetryCancel are not handled here, and ContinueCancel accepts the right button rather
-        /// than the left.
+        /// The button mapping mirrors the main Show overload.
         /// </summary>
         private static void SetMessageBoxParams(MessageBoxAlertType alertType, string message, string titleCaption, MessageBoxAlertButtons alertButtons, string leftText, string centerText, string rightText, MessageBoxAlert mba, bool defaultCancel = false, string footerText = null, string footerHyperLink = null)
         {
@@ -686,8 +696,15 @@ namespace VALNEVIK.Huxley.UI.Utilities
                 case MessageBoxAlertButtons.CancelTellMeMore:
                     mba.SetupCancelTellMeMore(centerText, leftText);
                     break;
+                case MessageBoxAlertButtons.EraseCancel:
+                    mba.SetupTwoButtonsAcceptLeft(leftText, rightText, DialogResult.OK, DialogResult.Cancel);
+                    mba.btnRight.TabIndex = 0;
+                    break;
+                case MessageBoxAlertButtons.RetryCancel:
+                    mba.SetupTwoButtonsAcceptLeft(leftText, rightText, DialogResult.Retry, DialogResult.Cancel);
+                    break;
                 case MessageBoxAlertButtons.ContinueCancel:
-                    mba.SetupTwoButtonsAcceptRight(leftText, rightText, DialogResult.OK, DialogResult.Cancel);
+                    mba.SetupTwoButtonsAcceptLeft(leftText, rightText, DialogResult.OK, DialogResult.Cancel);
                     break;
             }
 
@@ -1141,7 +1158,7 @@ namespace VALNEVIK.Huxley.UI.Utilities
         }
 
         /// <summary>
-        /// Static state shared across all dialogs; ShowLog sets it and FormClosing clears it.
+        /// Static state shared across all dialogs; ShowLog sets it and the next dialog clears it.
         /// </summary>
         private static string _logPath = string.Empty;
 

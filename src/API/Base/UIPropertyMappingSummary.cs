@@ -67,10 +67,8 @@ namespace VALNEVIK.Huxley.UI.API.Base
                 {
                     if (other.MappedKey == MappedKey)
                     {
-                        // Also matches when the other mapped type derives from this one, which
-                        // makes equality one-directional for related types; a null MappedType here
-                        // throws unless both are null.
-                        if (other.MappedType == MappedType || MappedType.IsAssignableFrom(other.MappedType))
+                        // The same mapped type only, as GetHashCode uses it; two null types match.
+                        if (other.MappedType == MappedType)
                         {
                             return true;
                         }

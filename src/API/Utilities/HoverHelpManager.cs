@@ -8,15 +8,16 @@ using Huxley.UI.Properties;
 namespace VALNEVIK.Huxley.UI.API.Utilities
 {
 	/// <summary>
-	/// Process-wide cache of parsed help tables, one per form document, shared by every caller.
+	/// Process-wide cache of parsed help tables, one per form document and country and edition
+	/// tags, shared by every caller.
 	/// </summary>
 	public static class HoverHelpManager
 	{
 		#region Private Constants
 
 		/// <summary>
-		/// Keyed by document id only. The first country and edition tags used for a form are baked
-		/// into its cached table and reused for all later tags.
+		/// Keyed by document id with the country and edition tags, as the parser filters each table
+		/// by them.
 		/// </summary>
 		private static readonly IDictionary<string, IDictionary<string, HoverHelpEntry>> HelpTables =
 			new Dictionary<string, IDictionary<string, HoverHelpEntry>>();
@@ -86,17 +87,18 @@ namespace VALNEVIK.Huxley.UI.API.Utilities
 																			string editionTag)
 		{
 			var documentId = GetDocumentIdentifier(formId);
+			var tableKey = documentId + "|" + countryTag + "|" + editionTag;
 			// Failed or empty loads are cached as well, so a form is never reloaded within the
-			// process.
-			if (HelpTables.ContainsKey(documentId) == false)
+			// process for the same tags.
+			if (HelpTables.ContainsKey(tableKey) == false)
 			{
 				var helpDocument = LoadHelpDocument(documentId);
 				var parser = new HelpDocumentParser(formId, countryTag, editionTag);
 
-				HelpTables[documentId] = parser.Read(helpDocument);
+				HelpTables[tableKey] = parser.Read(helpDocument);
 			}
 
-			return HelpTables[documentId];
+			return HelpTables[tableKey];
 		}
 
 		private static string GetDocumentIdentifier(string formId)
@@ -148,9 +150,9 @@ namespace VALNEVIK.Huxley.UI.API.Utilities
 			}
 
 			// Changes the cached shared entry, so every later lookup of this field sees the
-			// switch. Without alternate data, either branch may assign null.
-			hoverHelp.HelpTitle = useAlternate ? hoverHelp.AlternateHelpTitle : hoverHelp.OriginalHelpTitle;
-			hoverHelp.HelpText = useAlternate ? hoverHelp.AlternateHelpText : hoverHelp.OriginalHelpText;
+			// switch. Without alternate data, the current title and text stay.
+			hoverHelp.HelpTitle = (useAlternate ? hoverHelp.AlternateHelpTitle : hoverHelp.OriginalHelpTitle) ?? hoverHelp.HelpTitle;
+			hoverHelp.HelpText = (useAlternate ? hoverHelp.AlternateHelpText : hoverHelp.OriginalHelpText) ?? hoverHelp.HelpText;
 		}
 
 		public static void SetAlternateHoverHelpTitle(string windowId, string controlId, string complianceRegion, string productCode,
@@ -162,7 +164,7 @@ namespace VALNEVIK.Huxley.UI.API.Utilities
 				return;
 			}
 
-			hoverHelp.HelpTitle = useAlternate ? hoverHelp.AlternateHelpTitle : hoverHelp.OriginalHelpTitle;
+			hoverHelp.HelpTitle = (useAlternate ? hoverHelp.AlternateHelpTitle : hoverHelp.OriginalHelpTitle) ?? hoverHelp.HelpTitle;
 		}
 
 		public static void SetAlternateHoverHelpText(string windowId, string controlId, string complianceRegion, string productCode,
@@ -174,7 +176,7 @@ namespace VALNEVIK.Huxley.UI.API.Utilities
 				return;
 			}
 
-			hoverHelp.HelpText = useAlternate ? hoverHelp.AlternateHelpText : hoverHelp.OriginalHelpText;
+			hoverHelp.HelpText = (useAlternate ? hoverHelp.AlternateHelpText : hoverHelp.OriginalHelpText) ?? hoverHelp.HelpText;
 		}
 		#endregion Public Functions
 	}

@@ -100,7 +100,7 @@ namespace VALNEVIK.Huxley.UI.Framework.Controls
             // raw content, tags included, is shown as plain text.
             if (string.IsNullOrEmpty(hyperLink) || !HasLinkText(content))
             {
-                contentText.Text = content;
+                Content = content;
             }
             else
             {
@@ -153,7 +153,8 @@ namespace VALNEVIK.Huxley.UI.Framework.Controls
                 linkLength = linkTagEnd - linkTagStart;
             }
 
-            contentText.Text = message;
+            // Content clears the links of earlier content, so only this link stays.
+            Content = message;
             // If no closing tag follows, the length stays 0 and the link is still added with zero
             // length.
             contentText.Links.Add(linkTagStart, linkLength, linkUrl);

@@ -80,7 +80,7 @@ namespace VALNEVIK.Huxley.UI.Framework.Utilities
         /// <returns></returns>
         public static DialogResult Show(IUIContext context)
         {
-            HelpFileNotFoundAlert helpNotFoundAlert = new HelpFileNotFoundAlert(context);
+            using var helpNotFoundAlert = new HelpFileNotFoundAlert(context);
 
             // Borrows the caption and icon of the first open MDI container so the dialog matches
             // the main window.
@@ -169,7 +169,7 @@ namespace VALNEVIK.Huxley.UI.Framework.Utilities
             }
             try
             {
-                _pdfLauncher(pdfPath);
+                _pdfLauncher(pdfPath)?.Dispose();
             }
             catch (Win32Exception)
             {

@@ -431,8 +431,8 @@ namespace VALNEVIK.Huxley.UI.Framework.Utilities.Telemetry
         public void ResetCompanyFileAttributes()
 
         {
-            // This method has no telemetry check, so it builds the service even when telemetry is
-            // off.
+            if (!_isTelemetryEnabled) return;
+
             var attributes = new Attributes(Array.Empty<Metric>());
             var hubbleService = GetHubbleService();
             hubbleService.SetAttributes(attributes);

@@ -19,7 +19,7 @@ namespace VALNEVIK.Huxley.UI.Framework.Utilities.Telemetry
         /// </summary>
         public List<System.Security.Claims.Claim> GetUserClaims()
         {
-            var identity = _windowsIdentityWrapper.GetCurrentIdentity();
+            using var identity = _windowsIdentityWrapper.GetCurrentIdentity();
 
             // The identity wrapper returns null when reading the Windows identity throws.
             if (identity != null)
