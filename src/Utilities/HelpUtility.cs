@@ -167,10 +167,7 @@ namespace VALNEVIK.Huxley.UI.Utilities
 		/// <param name="helpWindowOffsetId">Help Window Offset ID</param>
 		public static string GenerateFileNameFromHelpIds(WindowID helpId, int helpContextId, int helpWindowOffsetId)
 		{
-			var totalWindowId = ConvertWindowInfoToInt(helpId, helpContextId, helpWindowOffsetId);
-			var fileName = totalWindowId + "c.htm";
-
-			return fileName;
+			return ConvertWindowInfoToInt(helpId, helpContextId, helpWindowOffsetId) + "c.htm";
 		}
 
 		/// <summary>
@@ -184,11 +181,8 @@ namespace VALNEVIK.Huxley.UI.Utilities
 
 			// Every region other than New Zealand falls back to the Australian site.
 			var baseUrl = _complianceRegion == ComplianceRegion.NewZealand ? baseNz : baseAu;
-			var versionMajor = _version.Major;
 			// Example: major version 19 and "welcome.htm" give ".../ar19/welcome.htm".
-			var url = baseUrl + string.Format("/ar{0}/{1}", versionMajor, fileName);
-
-			return url;
+			return baseUrl + string.Format("/ar{0}/{1}", _version.Major, fileName);
 		}
 
 		/// <summary>

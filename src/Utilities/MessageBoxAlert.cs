@@ -428,12 +428,12 @@ namespace VALNEVIK.Huxley.UI.Utilities
 
                 // The window text and icon come from an MDI container; when several are open, the
                 // last one enumerated wins.
-                foreach (var openForms in Application.OpenForms.OfType<Form>())
+                foreach (var openForm in Application.OpenForms.OfType<Form>())
                 {
-                    if (openForms.IsMdiContainer)
+                    if (openForm.IsMdiContainer)
                     {
-                        mba.Text = openForms.Text;
-                        mba.Icon = openForms.Icon;
+                        mba.Text = openForm.Text;
+                        mba.Icon = openForm.Icon;
                     }
                 }
 
@@ -662,10 +662,10 @@ namespace VALNEVIK.Huxley.UI.Utilities
         /// </summary>
         private static void SetMessageBoxTextAndIconForOpenForms(MessageBoxAlert mba)
         {
-            foreach (var openForms in Application.OpenForms.OfType<Form>().Where(openForms => openForms.IsMdiContainer))
+            foreach (var openForm in Application.OpenForms.OfType<Form>().Where(form => form.IsMdiContainer))
             {
-                mba.Text = openForms.Text;
-                mba.Icon = openForms.Icon;
+                mba.Text = openForm.Text;
+                mba.Icon = openForm.Icon;
             }
         }
 
@@ -832,18 +832,18 @@ namespace VALNEVIK.Huxley.UI.Utilities
         /// </summary>
         /// <param name="leftText">The left text.</param>
         /// <param name="rightText">The right text.</param>
-        /// <param name="dialogResult">The left result.</param>
-        /// <param name="result">The right result.</param>
-        private void SetupTwoButtonsAcceptRight(string leftText, string rightText, DialogResult dialogResult, DialogResult result)
+        /// <param name="leftResult">The left result.</param>
+        /// <param name="rightResult">The right result.</param>
+        private void SetupTwoButtonsAcceptRight(string leftText, string rightText, DialogResult leftResult, DialogResult rightResult)
         {
             this.btnCentre.Visible = false;
             this.btnLeft.Text = leftText;
-            this.btnLeft.DialogResult = dialogResult;
+            this.btnLeft.DialogResult = leftResult;
             // This mirrors the accept-left layout: Escape and the title bar X give the left
             // button's result, and Enter gives the right one.
             this.CancelButton = this.btnLeft;
             this.btnRight.Text = rightText;
-            this.btnRight.DialogResult = result;
+            this.btnRight.DialogResult = rightResult;
             this.AcceptButton = this.btnRight;
         }
 

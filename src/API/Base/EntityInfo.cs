@@ -163,10 +163,10 @@ namespace VALNEVIK.Huxley.UI.API.Base
 				return default(TB);
 			}
 
-			var tuf = instance as IUIEntity<TB>;
-			if (tuf != null)
+			var entity = instance as IUIEntity<TB>;
+			if (entity != null)
 			{
-				return tuf.BusinessObject;
+				return entity.BusinessObject;
 			}
 			else
 			{

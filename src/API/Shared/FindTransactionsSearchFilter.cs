@@ -33,7 +33,7 @@ namespace VALNEVIK.Huxley.UI.API.Shared
         private static int? LastUpdatedCardID;
         private static int? LastUpdatedInvoiceID;
         private static int? LastUpdatedPurchaseOrderID;
-        private static int? LastUpdatedPayrollCagegoryID;
+        private static int? LastUpdatedPayrollCategoryID;
         private static int? LastUpdatedEmployeeID;
         private static DateTime? LastUpdatedFromDate;
         private static DateTime? LastUpdatedToDate;
@@ -109,7 +109,7 @@ namespace VALNEVIK.Huxley.UI.API.Shared
             LastUpdatedCardID = null;
             LastUpdatedInvoiceID = null;
             LastUpdatedPurchaseOrderID = null;
-            LastUpdatedPayrollCagegoryID = null;
+            LastUpdatedPayrollCategoryID = null;
             LastUpdatedEmployeeID = null;
             LastUpdatedFromDate = null;
             LastUpdatedToDate = null;
@@ -147,7 +147,7 @@ namespace VALNEVIK.Huxley.UI.API.Shared
             CardID = LastUpdatedCardID;
             InvoiceID = LastUpdatedInvoiceID;
             PurchaseOrderID = LastUpdatedPurchaseOrderID;
-            PayrollCategoryID = LastUpdatedPayrollCagegoryID;
+            PayrollCategoryID = LastUpdatedPayrollCategoryID;
 
             EmployeeID = LastUpdatedEmployeeID;
             SourceJournal = LastUpdatedSourceJournal;

@@ -21,12 +21,12 @@ namespace VALNEVIK.Huxley.UI.Framework.Mapping
             var productMappings =
                 EnumValueProfilesToRemove.GetOrAdd(val, new ConcurrentDictionary<ProductCode, HashSet<ComplianceRegion>>());
 
-            var productComplianceRegionPairs =
+            var complianceRegions =
              productMappings.GetOrAdd(productCode, new HashSet<ComplianceRegion>());
 
             // HashSet.Add ignores a region already present, so registering the same triple twice
             // is harmless.
-            productComplianceRegionPairs.Add(complianceRegion);
+            complianceRegions.Add(complianceRegion);
          }
 
         /// <summary>
@@ -40,12 +40,12 @@ namespace VALNEVIK.Huxley.UI.Framework.Mapping
                     return false;
                 }
 
-            if (!productMappings.TryGetValue(productCode, out var productComplianceRegionPairs))
+            if (!productMappings.TryGetValue(productCode, out var complianceRegions))
                 {
                     return false;
                 }
 
-            return productComplianceRegionPairs.Contains(complianceRegion);
+            return complianceRegions.Contains(complianceRegion);
          }
     }
 }

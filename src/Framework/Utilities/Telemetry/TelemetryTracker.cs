@@ -28,7 +28,7 @@ namespace VALNEVIK.Huxley.UI.Framework.Utilities.Telemetry
         private IHubbleService _hubbleService;
 
         /// <summary>
-        /// This field is static, so every TrackerTracker instance in the process shares it. Each
+        /// This field is static, so every TelemetryTracker instance in the process shares it. Each
         /// constructor that takes a client id overwrites the value for all instances, and the id
         /// resolved by GetHubbleService stays in place for later instances.
         /// </summary>

@@ -43,11 +43,11 @@ namespace VALNEVIK.Huxley.UI.Framework.Utilities.Telemetry
             return CryptographyHelper.GenerateSHA256HashedTextAsHexadecimal($"{machineGuid}-{userName}");
         }
 
-        private static string GetRegistryMachineGUID(RegistryView cpu)
+        private static string GetRegistryMachineGUID(RegistryView registryView)
         {
             // The view is chosen explicitly so registry redirection for 32-bit processes does not
             // decide which key is read.
-            var localMachine = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, cpu);
+            var localMachine = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, registryView);
 
             return new RegistryKeyWrapper(localMachine).OpenSubKey(@"SOFTWARE\Microsoft\Cryptography")
                 .GetValue("MachineGuid", string.Empty);

@@ -10,8 +10,7 @@ namespace VALNEVIK.Huxley.UI.Framework.Utilities.Telemetry
             // caller; callers must handle null.
             try
             {
-                var wi = WindowsIdentity.GetCurrent();
-                return wi;
+                return WindowsIdentity.GetCurrent();
             }
             catch (System.Exception)
             {

@@ -19,14 +19,14 @@ namespace VALNEVIK.Huxley.UI.Framework.Utilities.Telemetry.Cards
         /// </summary>
         public CardTelemetryTracker(IUIContext context, ITelemetryTracker telemetryTracker = null)
         {
-            var environment = context?.CloudContext?.HuxleyVersion;
+            var huxleyVersion = context?.CloudContext?.HuxleyVersion;
             var isTelemetryEnabled = context?.Config?.IsTelemetryEnabled ?? false;
             _dataFileGuid = context?.CompanyLicence?.DataFileGuid;
             _userId = context?.CloudContext?.MyUserId;
 
             // A supplied tracker wins; otherwise one is created from the context's version and
             // enabled flag.
-            _telemetryTracker = telemetryTracker ?? new TelemetryTracker(environment, isTelemetryEnabled);
+            _telemetryTracker = telemetryTracker ?? new TelemetryTracker(huxleyVersion, isTelemetryEnabled);
         }
 
         public void TrackEmployeeCardCreation(int? cardId, Guid? cardGuid)

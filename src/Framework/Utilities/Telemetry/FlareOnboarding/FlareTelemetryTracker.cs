@@ -21,7 +21,7 @@ namespace VALNEVIK.Huxley.UI.Framework.Utilities.Telemetry.FlareOnboarding
             IUIContext context,
             ITelemetryTracker telemetryTracker = null)
         {
-            var environment = context?.CloudContext?.HuxleyVersion;
+            var huxleyVersion = context?.CloudContext?.HuxleyVersion;
             // Telemetry is off unless the config says otherwise, including when the context or its
             // config is null.
             var isTelemetryEnabled = context?.Config?.IsTelemetryEnabled ?? false;
@@ -32,7 +32,7 @@ namespace VALNEVIK.Huxley.UI.Framework.Utilities.Telemetry.FlareOnboarding
 
             // A tracker passed in takes precedence; otherwise one is built from the context's
             // version and enabled flag.
-            _telemetryTracker = telemetryTracker ?? new TelemetryTracker(environment, isTelemetryEnabled);
+            _telemetryTracker = telemetryTracker ?? new TelemetryTracker(huxleyVersion, isTelemetryEnabled);
         }
 
         public void TrackOpenFlareEmployeeSelfOnboardingForm(string currentScreen)
