@@ -205,10 +205,10 @@ namespace VALNEVIK.Huxley.UI.Framework.Controls
             // If corner radius is less than or equal to zero, return the original rectangle without rounding corners
 			if (radius <= 0.0F)
 			{
-				GraphicsPath noRoundMod = new GraphicsPath();
-				noRoundMod.AddRectangle(baseRect);
-				noRoundMod.CloseFigure();
-				return noRoundMod;
+				GraphicsPath rectanglePath = new GraphicsPath();
+				rectanglePath.AddRectangle(baseRect);
+				rectanglePath.CloseFigure();
+				return rectanglePath;
 			}
 
             // Create diameter of corner shape
